@@ -118,8 +118,8 @@ namespace Model.BillList.OBMENEX
             this.ctStatus.TabIndex = 14;
             this.ctStatus.UColorTitle = System.Drawing.SystemColors.ControlText;
             this.ctStatus.UStatusList = "";
-            this.ctStatus.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.ctStatus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.ctStatus.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.ctStatus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             // 
             // ctDate
             // 
@@ -152,8 +152,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCodes.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCodes.UStyle_1_Width = 60;
             this.txtXSCodes.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCodes.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtXSCodes.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtXSCodes.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCodes.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCodes.UTableColumn = "c_Code";
             this.txtXSCodes.UTableName = "";
             this.txtXSCodes.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -215,8 +215,8 @@ namespace Model.BillList.OBMENEX
             this.txtBSC.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBSC.UStyle_1_Width = 60;
             this.txtBSC.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBSC.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtBSC.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtBSC.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBSC.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBSC.UTableColumn = "c_Code";
             this.txtBSC.UTableName = "";
             this.txtBSC.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -241,8 +241,8 @@ namespace Model.BillList.OBMENEX
             this.txtCGCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCGCode.UStyle_1_Width = 60;
             this.txtCGCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCGCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtCGCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtCGCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCGCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCGCode.UTableColumn = "c_Code";
             this.txtCGCode.UTableName = "";
             this.txtCGCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -267,8 +267,8 @@ namespace Model.BillList.OBMENEX
             this.txtSup.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtSup.UStyle_1_Width = 60;
             this.txtSup.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtSup.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtSup.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtSup.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtSup.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtSup.UTableColumn = "c_Code";
             this.txtSup.UTableName = "";
             this.txtSup.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -293,8 +293,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCode.UStyle_1_Width = 60;
             this.txtXSCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCode.UTableColumn = "c_Code";
             this.txtXSCode.UTableName = "";
             this.txtXSCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -319,8 +319,8 @@ namespace Model.BillList.OBMENEX
             this.txtCus.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCus.UStyle_1_Width = 60;
             this.txtCus.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCus.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtCus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtCus.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCus.UTableColumn = "c_Code";
             this.txtCus.UTableName = "";
             this.txtCus.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -345,8 +345,8 @@ namespace Model.BillList.OBMENEX
             this.txtBarCode1.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBarCode1.UStyle_1_Width = 60;
             this.txtBarCode1.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBarCode1.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtBarCode1.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtBarCode1.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBarCode1.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBarCode1.UTableColumn = "c_Code";
             this.txtBarCode1.UTableName = "";
             this.txtBarCode1.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -371,8 +371,8 @@ namespace Model.BillList.OBMENEX
             this.txtBarCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBarCode.UStyle_1_Width = 60;
             this.txtBarCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBarCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtBarCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtBarCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBarCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBarCode.UTableColumn = "c_Code";
             this.txtBarCode.UTableName = "";
             this.txtBarCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -397,8 +397,8 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtGoods.UStyle_1_Width = 60;
             this.txtGoods.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtGoods.UTableColumn = "c_Code";
             this.txtGoods.UTableName = "";
             this.txtGoods.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -423,8 +423,8 @@ namespace Model.BillList.OBMENEX
             this.txtCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCode.UStyle_1_Width = 60;
             this.txtCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.bj;
-            this.txtCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Desktop;
+            this.txtCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCode.UTableColumn = "c_Code";
             this.txtCode.UTableName = "";
             this.txtCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";

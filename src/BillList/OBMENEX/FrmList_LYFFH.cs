@@ -117,7 +117,7 @@ namespace Model.BillList.OBMENEX
 
             btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Find, grdList);
             
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Excel, grdList);
+            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Export, grdList);
             
             btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Auditing, grdList);
             

@@ -610,7 +610,7 @@ DROP TABLE #T1
             this.txtCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCode.CtTitle = "单据编号";
             this.txtCode.CtValue = "";
-            this.txtCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtCode.Location = new System.Drawing.Point(329, 10);
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(160, 21);
@@ -619,8 +619,8 @@ DROP TABLE #T1
             this.txtCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCode.UStyle_1_Width = 60;
             this.txtCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCode.UTableColumn = "c_Code";
             this.txtCode.UTableName = "";
             this.txtCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -636,7 +636,7 @@ DROP TABLE #T1
             this.txtGoods.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtGoods.CtTitle = "存    货";
             this.txtGoods.CtValue = "";
-            this.txtGoods.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtGoods.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtGoods.Location = new System.Drawing.Point(993, 10);
             this.txtGoods.Name = "txtGoods";
             this.txtGoods.Size = new System.Drawing.Size(160, 21);
@@ -645,8 +645,8 @@ DROP TABLE #T1
             this.txtGoods.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtGoods.UStyle_1_Width = 60;
             this.txtGoods.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtGoods.UTableColumn = "c_Code";
             this.txtGoods.UTableName = "";
             this.txtGoods.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -673,7 +673,7 @@ DROP TABLE #T1
             this.txtBarCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtBarCode.CtTitle = "条 形 码";
             this.txtBarCode.CtValue = "";
-            this.txtBarCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtBarCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtBarCode.Location = new System.Drawing.Point(993, 45);
             this.txtBarCode.Name = "txtBarCode";
             this.txtBarCode.Size = new System.Drawing.Size(160, 21);
@@ -682,8 +682,8 @@ DROP TABLE #T1
             this.txtBarCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBarCode.UStyle_1_Width = 60;
             this.txtBarCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBarCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtBarCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtBarCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBarCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBarCode.UTableColumn = "c_Code";
             this.txtBarCode.UTableName = "";
             this.txtBarCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -699,7 +699,7 @@ DROP TABLE #T1
             this.txtBarCode1.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtBarCode1.CtTitle = "二 维 码";
             this.txtBarCode1.CtValue = "";
-            this.txtBarCode1.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtBarCode1.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtBarCode1.Location = new System.Drawing.Point(1159, 45);
             this.txtBarCode1.Name = "txtBarCode1";
             this.txtBarCode1.Size = new System.Drawing.Size(160, 21);
@@ -708,8 +708,8 @@ DROP TABLE #T1
             this.txtBarCode1.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBarCode1.UStyle_1_Width = 60;
             this.txtBarCode1.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBarCode1.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtBarCode1.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtBarCode1.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBarCode1.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBarCode1.UTableColumn = "c_Code";
             this.txtBarCode1.UTableName = "";
             this.txtBarCode1.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -725,7 +725,7 @@ DROP TABLE #T1
             this.ctStatus.CtText = "";
             this.ctStatus.CtTitle = "";
             this.ctStatus.CtValue = "";
-            this.ctStatus.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.ctStatus.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.ctStatus.IsScroll = false;
             this.ctStatus.Location = new System.Drawing.Point(12, 38);
             this.ctStatus.Name = "ctStatus";
@@ -733,8 +733,8 @@ DROP TABLE #T1
             this.ctStatus.TabIndex = 14;
             this.ctStatus.UColorTitle = System.Drawing.SystemColors.ControlText;
             this.ctStatus.UStatusList = "";
-            this.ctStatus.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.ctStatus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.ctStatus.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.ctStatus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             // 
             // txtCus
             // 
@@ -747,7 +747,7 @@ DROP TABLE #T1
             this.txtCus.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCus.CtTitle = "客    户";
             this.txtCus.CtValue = "";
-            this.txtCus.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtCus.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtCus.Location = new System.Drawing.Point(329, 47);
             this.txtCus.Name = "txtCus";
             this.txtCus.Size = new System.Drawing.Size(160, 21);
@@ -756,8 +756,8 @@ DROP TABLE #T1
             this.txtCus.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCus.UStyle_1_Width = 60;
             this.txtCus.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCus.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtCus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtCus.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCus.UTableColumn = "c_Code";
             this.txtCus.UTableName = "";
             this.txtCus.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -773,7 +773,7 @@ DROP TABLE #T1
             this.txtXSCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCode.CtTitle = "销售单号";
             this.txtXSCode.CtValue = "";
-            this.txtXSCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtXSCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtXSCode.Location = new System.Drawing.Point(495, 47);
             this.txtXSCode.Name = "txtXSCode";
             this.txtXSCode.Size = new System.Drawing.Size(160, 21);
@@ -782,8 +782,8 @@ DROP TABLE #T1
             this.txtXSCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCode.UStyle_1_Width = 60;
             this.txtXSCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCode.UTableColumn = "c_Code";
             this.txtXSCode.UTableName = "";
             this.txtXSCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -799,7 +799,7 @@ DROP TABLE #T1
             this.txtCGCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCGCode.CtTitle = "采购单号";
             this.txtCGCode.CtValue = "";
-            this.txtCGCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtCGCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtCGCode.Location = new System.Drawing.Point(661, 10);
             this.txtCGCode.Name = "txtCGCode";
             this.txtCGCode.Size = new System.Drawing.Size(160, 21);
@@ -808,8 +808,8 @@ DROP TABLE #T1
             this.txtCGCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCGCode.UStyle_1_Width = 60;
             this.txtCGCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCGCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtCGCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtCGCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCGCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCGCode.UTableColumn = "c_Code";
             this.txtCGCode.UTableName = "";
             this.txtCGCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -825,7 +825,7 @@ DROP TABLE #T1
             this.txtSup.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtSup.CtTitle = "供 应 商";
             this.txtSup.CtValue = "";
-            this.txtSup.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtSup.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtSup.Location = new System.Drawing.Point(495, 10);
             this.txtSup.Name = "txtSup";
             this.txtSup.Size = new System.Drawing.Size(160, 21);
@@ -834,8 +834,8 @@ DROP TABLE #T1
             this.txtSup.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtSup.UStyle_1_Width = 60;
             this.txtSup.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtSup.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtSup.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtSup.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtSup.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtSup.UTableColumn = "c_Code";
             this.txtSup.UTableName = "";
             this.txtSup.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -851,7 +851,7 @@ DROP TABLE #T1
             this.txtBSC.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtBSC.CtTitle = "办 事 处";
             this.txtBSC.CtValue = "";
-            this.txtBSC.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtBSC.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtBSC.Location = new System.Drawing.Point(827, 10);
             this.txtBSC.Name = "txtBSC";
             this.txtBSC.Size = new System.Drawing.Size(160, 21);
@@ -860,8 +860,8 @@ DROP TABLE #T1
             this.txtBSC.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBSC.UStyle_1_Width = 60;
             this.txtBSC.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBSC.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtBSC.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtBSC.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBSC.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBSC.UTableColumn = "c_Code";
             this.txtBSC.UTableName = "";
             this.txtBSC.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -889,7 +889,7 @@ DROP TABLE #T1
             this.txtXSCodes.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCodes.CtTitle = "多个销售";
             this.txtXSCodes.CtValue = "";
-            this.txtXSCodes.CtValueType = CommonAll.CommonFun.DataValueType.字符串型;
+            this.txtXSCodes.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtXSCodes.Location = new System.Drawing.Point(661, 47);
             this.txtXSCodes.Name = "txtXSCodes";
             this.txtXSCodes.Size = new System.Drawing.Size(160, 21);
@@ -898,8 +898,8 @@ DROP TABLE #T1
             this.txtXSCodes.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCodes.UStyle_1_Width = 60;
             this.txtXSCodes.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCodes.UStyleStatus = CommonAll.MyControl.CtDataStatus.查询;
-            this.txtXSCodes.UStyleVersion = CommonAll.CommonFun.StyleVersion.Ver2;
+            this.txtXSCodes.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCodes.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCodes.UTableColumn = "c_Code";
             this.txtXSCodes.UTableName = "";
             this.txtXSCodes.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";

@@ -5,7 +5,7 @@ using Model.OBMENEX;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using xx.DAL;
+using BizCommon = Model.OBMENEX.BizCommon;
 using xx.SqlData;
 
 namespace Model.BillList.OBMENEX
@@ -407,9 +407,9 @@ namespace Model.BillList.OBMENEX
             DevComponents.DotNetBar.ButtonItem btn = null;
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.刷新, "刷新");
             btn.Click += new EventHandler(btnRef_Click);
-            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, ToolBarButtons.查询, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, ToolBarButtons.Find, grdList);
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, ToolBarButtons.款式设置, grdList);
-            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, ToolBarButtons.导出, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, ToolBarButtons.Export, grdList);
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.审核, "提交");
             btn.Click += new EventHandler(btnIncept_Click);
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.删除, "作废");

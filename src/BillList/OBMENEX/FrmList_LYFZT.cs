@@ -6,8 +6,7 @@ using DevComponents.DotNetBar;
 using CommonAll;
 using CommonAll.GridTools;
 using CommonAll.MyControl;
-using CommonAll.Print;
-using CommonAll.CommonClass;
+using UserSys = CommonAll.UserSys;
 using CommonAll.MyForm;
 using CommonAll.CommonFun;
 using xx.SqlData;
@@ -109,7 +108,7 @@ namespace Model.BillList.OBMENEX
             ButtonItem btnRef = null;
             btnRef = BizToolBar.AddButton(barMain, MyRes.刷新, "刷新");
             btnRef.Click += new EventHandler(btnRef_Click);
-            btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.BtnExport, grdList);
+            btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.Export, grdList);
             btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.BtnList, grdList);
             btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.BtnRowDetail, grdList);
             btnRef = BizToolBar.AddButton(barMain, MyRes.退出, "退出");

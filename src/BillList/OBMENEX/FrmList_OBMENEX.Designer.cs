@@ -89,7 +89,7 @@ namespace Model.BillList.OBMENEX
             this.txtCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCode.CtTitle = "单据编号";
             this.txtCode.CtValue = "";
-            this.txtCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串;
+            this.txtCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtCode.Location = new System.Drawing.Point(329, 10);
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(240, 21);
@@ -98,8 +98,8 @@ namespace Model.BillList.OBMENEX
             this.txtCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCode.UStyle_1_Width = 60;
             this.txtCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.正常;
-            this.txtCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.V1;
+            this.txtCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCode.UTableColumn = "c_Code";
             this.txtCode.UTableName = "";
             this.txtCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -115,7 +115,7 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtGoods.CtTitle = "存    货";
             this.txtGoods.CtValue = "";
-            this.txtGoods.CtValueType = CommonAll.CommonFun.DataValueType.字符串;
+            this.txtGoods.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtGoods.Location = new System.Drawing.Point(821, 10);
             this.txtGoods.Name = "txtGoods";
             this.txtGoods.Size = new System.Drawing.Size(240, 21);
@@ -124,8 +124,8 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtGoods.UStyle_1_Width = 60;
             this.txtGoods.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.正常;
-            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.V1;
+            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtGoods.UTableColumn = "c_Code";
             this.txtGoods.UTableName = "";
             this.txtGoods.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -174,7 +174,7 @@ namespace Model.BillList.OBMENEX
             this.txtBarCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtBarCode.CtTitle = "条 形 码";
             this.txtBarCode.CtValue = "";
-            this.txtBarCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串;
+            this.txtBarCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtBarCode.Location = new System.Drawing.Point(329, 42);
             this.txtBarCode.Name = "txtBarCode";
             this.txtBarCode.Size = new System.Drawing.Size(240, 21);
@@ -183,8 +183,8 @@ namespace Model.BillList.OBMENEX
             this.txtBarCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBarCode.UStyle_1_Width = 60;
             this.txtBarCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBarCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.正常;
-            this.txtBarCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.V1;
+            this.txtBarCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBarCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBarCode.UTableColumn = "c_Code";
             this.txtBarCode.UTableName = "";
             this.txtBarCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -200,7 +200,7 @@ namespace Model.BillList.OBMENEX
             this.txtBarCode1.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtBarCode1.CtTitle = "二 维 码";
             this.txtBarCode1.CtValue = "";
-            this.txtBarCode1.CtValueType = CommonAll.CommonFun.DataValueType.字符串;
+            this.txtBarCode1.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtBarCode1.Location = new System.Drawing.Point(575, 42);
             this.txtBarCode1.Name = "txtBarCode1";
             this.txtBarCode1.Size = new System.Drawing.Size(240, 21);
@@ -209,8 +209,8 @@ namespace Model.BillList.OBMENEX
             this.txtBarCode1.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtBarCode1.UStyle_1_Width = 60;
             this.txtBarCode1.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtBarCode1.UStyleStatus = CommonAll.MyControl.CtDataStatus.正常;
-            this.txtBarCode1.UStyleVersion = CommonAll.CommonFun.StyleVersion.V1;
+            this.txtBarCode1.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtBarCode1.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtBarCode1.UTableColumn = "c_Code";
             this.txtBarCode1.UTableName = "";
             this.txtBarCode1.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -251,7 +251,7 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCode.CtTitle = "销售单号";
             this.txtXSCode.CtValue = "";
-            this.txtXSCode.CtValueType = CommonAll.CommonFun.DataValueType.字符串;
+            this.txtXSCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtXSCode.Location = new System.Drawing.Point(575, 10);
             this.txtXSCode.Name = "txtXSCode";
             this.txtXSCode.Size = new System.Drawing.Size(240, 21);
@@ -260,8 +260,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCode.UStyle_1_Width = 60;
             this.txtXSCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.正常;
-            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.V1;
+            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCode.UTableColumn = "c_Code";
             this.txtXSCode.UTableName = "";
             this.txtXSCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";

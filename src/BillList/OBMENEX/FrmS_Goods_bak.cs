@@ -150,7 +150,7 @@ namespace Model.BillList.OBMENEX
             this.txtCus.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCus.CtTitle = "客    户";
             this.txtCus.CtValue = "";
-            this.txtCus.CtValueType = CommonAll.CommonFun.DataValueType.StringType;
+            this.txtCus.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtCus.Location = new System.Drawing.Point(575, 7);
             this.txtCus.Name = "txtCus";
             this.txtCus.Size = new System.Drawing.Size(240, 21);
@@ -159,8 +159,8 @@ namespace Model.BillList.OBMENEX
             this.txtCus.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCus.UStyle_1_Width = 60;
             this.txtCus.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCus.UStyleStatus = CommonAll.MyControl.CtDataStatus.Style_1;
-            this.txtCus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version_3;
+            this.txtCus.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCus.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCus.UTableColumn = "c_Code";
             this.txtCus.UTableName = "";
             this.txtCus.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -176,7 +176,7 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtGoods.CtTitle = "存    货";
             this.txtGoods.CtValue = "";
-            this.txtGoods.CtValueType = CommonAll.CommonFun.DataValueType.StringType;
+            this.txtGoods.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtGoods.Location = new System.Drawing.Point(821, 7);
             this.txtGoods.Name = "txtGoods";
             this.txtGoods.Size = new System.Drawing.Size(240, 21);
@@ -185,8 +185,8 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtGoods.UStyle_1_Width = 60;
             this.txtGoods.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.Style_1;
-            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version_3;
+            this.txtGoods.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtGoods.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtGoods.UTableColumn = "c_Code";
             this.txtGoods.UTableName = "";
             this.txtGoods.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -206,7 +206,7 @@ namespace Model.BillList.OBMENEX
             this.ctBSC.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.ctBSC.CtTitle = "办 事 处";
             this.ctBSC.CtValue = "";
-            this.ctBSC.CtValueType = CommonAll.CommonFun.DataValueType.StringType;
+            this.ctBSC.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.ctBSC.FSelect = null;
             this.ctBSC.Location = new System.Drawing.Point(329, 2);
             this.ctBSC.Name = "ctBSC";
@@ -223,8 +223,8 @@ namespace Model.BillList.OBMENEX
             this.ctBSC.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ctBSC.UStyle_1_Width = 53;
             this.ctBSC.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ctBSC.UStyleStatus = CommonAll.MyControl.CtDataStatus.Style_1;
-            this.ctBSC.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version_3;
+            this.ctBSC.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.ctBSC.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.ctBSC.UTableName = "B_U9_BSC";
             this.ctBSC.UWhereFormat = "";
             // 
@@ -239,7 +239,7 @@ namespace Model.BillList.OBMENEX
             this.txtCGCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCGCode.CtTitle = "采购单号";
             this.txtCGCode.CtValue = "";
-            this.txtCGCode.CtValueType = CommonAll.CommonFun.DataValueType.StringType;
+            this.txtCGCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtCGCode.Location = new System.Drawing.Point(329, 33);
             this.txtCGCode.Name = "txtCGCode";
             this.txtCGCode.Size = new System.Drawing.Size(240, 21);
@@ -248,8 +248,8 @@ namespace Model.BillList.OBMENEX
             this.txtCGCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCGCode.UStyle_1_Width = 60;
             this.txtCGCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCGCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Style_1;
-            this.txtCGCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version_3;
+            this.txtCGCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtCGCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtCGCode.UTableColumn = "c_Code";
             this.txtCGCode.UTableName = "";
             this.txtCGCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -265,7 +265,7 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCode.CtTitle = "销售单号";
             this.txtXSCode.CtValue = "";
-            this.txtXSCode.CtValueType = CommonAll.CommonFun.DataValueType.StringType;
+            this.txtXSCode.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtXSCode.Location = new System.Drawing.Point(575, 34);
             this.txtXSCode.Name = "txtXSCode";
             this.txtXSCode.Size = new System.Drawing.Size(240, 21);
@@ -274,8 +274,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCode.UStyle_1_Width = 60;
             this.txtXSCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Style_1;
-            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version_3;
+            this.txtXSCode.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCode.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCode.UTableColumn = "c_Code";
             this.txtXSCode.UTableName = "";
             this.txtXSCode.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
@@ -346,7 +346,7 @@ namespace Model.BillList.OBMENEX
             this.txtXSCodes.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCodes.CtTitle = "多个销售";
             this.txtXSCodes.CtValue = "";
-            this.txtXSCodes.CtValueType = CommonAll.CommonFun.DataValueType.StringType;
+            this.txtXSCodes.CtValueType = CommonAll.CommonFun.DataValueType.String;
             this.txtXSCodes.Location = new System.Drawing.Point(821, 34);
             this.txtXSCodes.Name = "txtXSCodes";
             this.txtXSCodes.Size = new System.Drawing.Size(240, 21);
@@ -355,8 +355,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCodes.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCodes.UStyle_1_Width = 60;
             this.txtXSCodes.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCodes.UStyleStatus = CommonAll.MyControl.CtDataStatus.Style_1;
-            this.txtXSCodes.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version_3;
+            this.txtXSCodes.UStyleStatus = CommonAll.MyControl.CtDataStatus.Normal;
+            this.txtXSCodes.UStyleVersion = CommonAll.CommonFun.StyleVersion.Version3;
             this.txtXSCodes.UTableColumn = "c_Code";
             this.txtXSCodes.UTableName = "";
             this.txtXSCodes.UWhereFormat = " AND c_Code LIKE \'%{0}%\'";
