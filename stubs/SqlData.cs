@@ -78,7 +78,7 @@ namespace xx.SqlData
                 {
                     do
                     {
-                        if (reader.FieldCount > 0) ds.Tables.Add(ReadTable(reader));
+                        if (reader.FieldCount > 0) ds.Tables.Add(ReadTable(reader, "Table" + (ds.Tables.Count == 0 ? "" : ds.Tables.Count.ToString())));
                     } while (reader.NextResult());
                 }
                 return ds;
@@ -118,9 +118,9 @@ namespace xx.SqlData
         }
 
         // Columns take their declared type; an expression column takes the type of its values.
-        static DataTable ReadTable(SqliteDataReader reader)
+        static DataTable ReadTable(SqliteDataReader reader, string name)
         {
-            var dt = new DataTable("Table" + reader.GetHashCode());
+            var dt = new DataTable(name);
             int n = reader.FieldCount;
             var types = new Type[n];
             for (int i = 0; i < n; i++) types[i] = DeclaredType(reader.GetDataTypeName(i));
@@ -139,9 +139,9 @@ namespace xx.SqlData
             }
             for (int i = 0; i < n; i++)
             {
-                var name = reader.GetName(i);
-                while (dt.Columns.Contains(name)) name += "1";
-                dt.Columns.Add(name, types[i] ?? typeof(string));
+                var column = reader.GetName(i);
+                while (dt.Columns.Contains(column)) column += "1";
+                dt.Columns.Add(column, types[i] ?? typeof(string));
             }
             foreach (var values in rows)
                 dt.Rows.Add(values.Select((v, i) => v == null ? DBNull.Value : Convert.ChangeType(v, dt.Columns[i].DataType, CultureInfo.InvariantCulture)).ToArray());

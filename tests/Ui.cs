@@ -112,7 +112,7 @@ namespace Tests
         public static void Check(object form, string box, string status, bool on)
         {
             var ct = Get<CommonAll.MyControl.CtData_Status>(form, box);
-            foreach (var c in ct.Controls[ct.Controls.Count - 1].Controls.OfType<CheckBox>().Where(c => c.Text == status)) c.Checked = on;
+            foreach (var c in ct.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<CheckBox>().Where(c => c.Text == status)) c.Checked = on;
         }
 
         /// <summary>

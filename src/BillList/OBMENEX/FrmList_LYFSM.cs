@@ -324,6 +324,7 @@ namespace Model.BillList.OBMENEX
             txtCode.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCode_u_InputFinsh);
             txtCusName.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCreateMan_u_InputFinsh);
             txtGoods.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtGoods_u_InputFinsh);
+            txtXSCode.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCode_u_InputFinsh);
             //单据状态
             ctStatus.UStatusList = "新建~,提交,作废";
 

@@ -33,6 +33,7 @@ namespace Model.BillList.OBMENEX
             txtGoods.u_InputFinsh += txtGoods_u_InputFinsh;
             txtBarCode.u_InputFinsh += txtBarCode_u_InputFinsh;
             txtBarCode1.u_InputFinsh += txtBarCode1_u_InputFinsh;
+            txtXSCode.u_InputFinsh += txtCode_u_InputFinsh;
             // Switching between the radio buttons fires CheckedChanged on both, so DataLoad runs
             // twice on each switch.
             rbDJ.CheckedChanged += rbDJ_CheckedChanged;
