@@ -16,7 +16,6 @@ namespace Tests
     public abstract class DbTest : IDisposable
     {
         protected readonly string DbFile = Path.Combine(Path.GetTempPath(), "obmenex-" + Guid.NewGuid().ToString("N") + ".db");
-        readonly List<Form> forms = new List<Form>();
 
         protected DbTest()
         {
@@ -29,7 +28,6 @@ namespace Tests
         protected T Open<T>() where T : Form, new()
         {
             var f = new T();
-            forms.Add(f);
             f.Show();
             Application.DoEvents();
             return f;
@@ -40,7 +38,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (var f in forms) f.Dispose();
+            foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             File.Delete(DbFile);
         }
     }

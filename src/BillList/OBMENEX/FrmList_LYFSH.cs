@@ -121,6 +121,9 @@ namespace Model.BillList.OBMENEX
             but = BizToolBar.AddButton(barMain, MyRes.审核, "收货");
             but.Click += new EventHandler(btnIncept_Click);
 
+            but = BizToolBar.AddButton(barMain, MyRes.审核, "撤销");
+            but.Click += new EventHandler(btnInceptUn_Click);
+
             but = BizToolBar.AddButton(barMain, MyRes.退出, "退出");
             but.Click += new EventHandler(btnExit_Click);
         }

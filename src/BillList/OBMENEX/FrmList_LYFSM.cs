@@ -413,6 +413,8 @@ namespace Model.BillList.OBMENEX
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, ToolBarButtons.Export, grdList);
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.审核, "提交");
             btn.Click += new EventHandler(btnIncept_Click);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.审核, "撤销");
+            btn.Click += new EventHandler(btnInceptUn_Click);
             btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.删除, "作废");
             btn.Click += new EventHandler(btnCancel_Click);
 
