@@ -165,17 +165,13 @@ namespace xx.SqlData
                 RegexOptions.IgnoreCase | RegexOptions.Singleline);
             s = Regex.Replace(s, @"#(\w+)", "$1");
             s = Regex.Replace(s, @"\bDATEDIFF\s*\(\s*DAY\s*,", "DATEDIFF('DAY',", RegexOptions.IgnoreCase);
+            // ISNULL is an operator in SQLite's grammar, so it cannot be registered as a function.
+            s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bDECIMAL\s*\(\s*\d+\s*,\s*\d+\s*\)", "REAL", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\+\s*(?=\u0001)", "||");
             s = Regex.Replace(s, @"(?<=\u0002)\s*\+", "||");
             return Regex.Replace(s, "\u0001(\\d+)\u0002", m => literals[int.Parse(m.Groups[1].Value)]);
         }
-    }
-
-    [SqliteFunction(Name = "ISNULL", Arguments = 2, FuncType = FunctionType.Scalar)]
-    class IsNullFunction : SqliteFunction
-    {
-        public override object Invoke(object[] args) { return args[0] == null || args[0] is DBNull ? args[1] : args[0]; }
     }
 
     [SqliteFunction(Name = "LEN", Arguments = 1, FuncType = FunctionType.Scalar)]
@@ -214,7 +210,6 @@ namespace xx.SqlData
         public static void Register()
         {
             if (registered) return;
-            SqliteFunction.RegisterFunction(typeof(IsNullFunction));
             SqliteFunction.RegisterFunction(typeof(LenFunction));
             SqliteFunction.RegisterFunction(typeof(DateDiffFunction));
             SqliteFunction.RegisterFunction(typeof(PatIndexFunction));
