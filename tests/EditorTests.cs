@@ -18,10 +18,17 @@ namespace Tests
             Assert.Equal(new[] { "", "LY-700" }, rows.Select(r => r["c_GoodsModel"].ToString()));
             Assert.Equal(new[] { "普通备注", "右开门" }, rows.Select(r => r["c_FB"].ToString()));
 
-            Clipboard.SetText("SO002\r\n");
+            var bsc = Ui.Get<CommonAll.MyControl.CtData_Select_Table>(f, "ctBSC");
+            var cbo = bsc.Controls.OfType<ComboBox>().Single();
+            cbo.SelectedIndex = cbo.FindStringExact("华南办事处");
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cbo, new object[] { EventArgs.Empty });
+            Assert.Equal("华南办事处", bsc.CtValue);
+            Assert.Equal(new[] { "4" }, Ui.Column(f, "i_PurDID", "grdList1"));
+
+            Clipboard.SetText("SO001\r\n");
             Ui.Call(f, "btnZT_Click");
             Ui.Enter(f, "txtGoods", "");
-            Assert.Equal(new[] { "4" }, Ui.Column(f, "i_PurDID", "grdList1"));
+            Assert.Empty(Ui.Rows(f, "grdList1"));
         }
 
         [Fact]
