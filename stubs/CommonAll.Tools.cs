@@ -129,11 +129,24 @@ namespace CommonAll.GridTools
             return GetSelectRowList(grid);
         }
 
-        /// <summary>Adds the check box column that GetSelectRowList reads.</summary>
+        /// <summary>
+        /// Adds the check box column that GetSelectRowList reads, or, after a reload, shows it
+        /// again first, editable and unticked. A click on a box is committed when the mouse is
+        /// released, so it counts before the next toolbar click.
+        /// </summary>
         public static void AddColumnChk_IsSelect(DataGridView grid)
         {
-            if (grid.Columns.Contains(ChkName)) return;
-            grid.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = ChkName, HeaderText = "选择", Width = 40, ReadOnly = false });
+            if (!grid.Columns.Contains(ChkName))
+            {
+                grid.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = ChkName, HeaderText = "选择", Width = 40 });
+                grid.CellMouseUp += (s, e) => { if (e.ColumnIndex >= 0 && grid.Columns[e.ColumnIndex].Name == ChkName) grid.EndEdit(); };
+            }
+            var col = grid.Columns[ChkName];
+            col.Visible = true;
+            col.ReadOnly = false;
+            col.DisplayIndex = 0;
+            foreach (DataGridViewRow r in grid.Rows)
+                if (true.Equals(r.Cells[ChkName].Value)) r.Cells[ChkName].Value = false;
         }
 
         /// <summary>The framework's saved column layouts are not rebuilt; grids keep their columns.</summary>

@@ -73,6 +73,11 @@ namespace Tests
             Assert.Equal("WH02", Scalar("SELECT c_WHCode FROM Mid_SH_Detail WHERE TMDocNo = 'LYFSM2026010100002' AND TMLineNum = 1"));
             Assert.Equal(new[] { "TM20260101000102002" }, Ui.Column(f, "c_BarCode"));
 
+            Ui.Tick(f, "c_BarCode", "TM20260101000102002");
+            Ui.Answering(() => Ui.Button(f, "收货"), Ui.Pick("c_Code", "WH01"), Ui.Ok);
+            Assert.Equal("收货", Piece(5)["BillStatus"]);
+            Assert.Empty(Ui.Rows(f));
+
             Ui.Check(f, "ctStatus", "收货", true);
             Ui.Enter(f, "txtCode", "");
             Ui.Tick(f, "c_BarCode", "TM20260101000101002");

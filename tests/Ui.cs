@@ -93,11 +93,22 @@ namespace Tests
         public static List<string> Column(object form, string column, string grid = "grdList") =>
             Rows(form, grid).Select(r => Convert.ToString(r[column])).ToList();
 
-        /// <summary>Ticks the check box column on the rows whose column holds one of the values.</summary>
+        /// <summary>
+        /// Clicks the visible 选择 box on the rows whose column holds one of the values, as the mouse
+        /// does: pressed and released on the box, the last tick left as the click leaves it.
+        /// </summary>
         public static void Tick(object form, string column, params string[] values)
         {
-            foreach (DataGridViewRow r in Grid(form).Rows)
-                if (values.Contains(Convert.ToString(((DataRowView)r.DataBoundItem).Row[column]))) r.Cells["IsSelect"].Value = true;
+            var g = Grid(form);
+            foreach (DataGridViewRow r in g.Rows)
+                if (values.Contains(Convert.ToString(((DataRowView)r.DataBoundItem).Row[column])))
+                {
+                    var box = g.GetCellDisplayRectangle(g.Columns["IsSelect"].Index, r.Index, false);
+                    var at = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                    foreach (var handler in new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" })
+                        typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { at });
+                    Application.DoEvents();
+                }
         }
 
         public static void Current(object form, string column, string value)
