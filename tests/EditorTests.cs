@@ -47,12 +47,18 @@ namespace Tests
     {
         static FrmSet_OBMENEX Editor() => Application.OpenForms.OfType<FrmSet_OBMENEX>().Last();
 
+        static readonly string[] Captions = { "行号", "打印分类", "采购订单", "存货", "型号", "非标", "产品数量", "面积", "销售订单", "客户", "备注" };
+
+        static string[] Visible(FrmSet_OBMENEX set) =>
+            Ui.Grid(set).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
+
         [Fact]
         public void New_document_from_two_picked_lines_gets_one_barcode_per_missing_piece()
         {
             var list = Open<FrmList_OBMENEX>();
             Ui.Button(list, "新建");
             var set = Editor();
+            Assert.Equal(Captions, Visible(set));
             Ui.Answering(() => Ui.Button(set, "选择存货"), d => { Ui.Enter(d, "txtGoods", ""); Ui.Pick("i_PurDID", "2", "4")(d); });
             Assert.Equal(2, Ui.Rows(set).Count);
             Assert.Equal(new[] { "保存成功" }, Ui.Answering(() => Ui.Button(set, "保存"), Ui.Ok));
@@ -79,6 +85,7 @@ namespace Tests
             Ui.Current(list, "c_Code", "TM202601010001");
             Ui.Button(list, "修改");
             var set = Editor();
+            Assert.Equal(Captions, Visible(set));
             Assert.Equal("TM202601010001", Ui.Get<CommonAll.MyControl.CtData_Txt>(set, "txtCode").CtValue);
             Assert.Equal(new[] { "1", "2" }, Ui.Column(set, "i_RowNo"));
 

@@ -50,16 +50,17 @@ namespace Model.BillList.OBMENEX
             grdList.ReadOnly = true;
         }
 
+        // The grid makes its columns only once the form is shown, so the document is loaded after.
         public void ShowForm()
         {
-            LoadDocument(null);
             Show();
+            LoadDocument(null);
         }
 
         public void ShowForm(string c_Code)
         {
-            LoadDocument(c_Code);
             Show();
+            LoadDocument(c_Code);
         }
 
         protected override void InitButton()
@@ -171,7 +172,7 @@ SELECT * FROM T_BarCode_OBMENEX_Detail1 WHERE c_PCode = @p0 ORDER BY i_RowNo", c
             }
             var values = new List<object>();
             Func<object, string> p = v => { values.Add(v); return "@p" + (values.Count - 1); };
-            var sql = new StringBuilder("BEGIN;\n");
+            var sql = new StringBuilder("BEGIN TRANSACTION;\n");
             string docCode = code;
             if (docCode == null)
             {
@@ -186,7 +187,7 @@ SELECT * FROM T_BarCode_OBMENEX_Detail1 WHERE c_PCode = @p0 ORDER BY i_RowNo", c
 
             // Lines taken out of the saved document go with their barcodes.
             string kept = string.Join(",", DataSource.Rows.Cast<DataRow>().Where(r => r["ID"] != DBNull.Value).Select(r => p(r["ID"])));
-            string gone = "SELECT ID FROM T_BarCode_OBMENEX_Detail1 WHERE c_PCode = " + pc + " AND ID NOT IN (" + kept + ")";
+            string gone = "SELECT ID FROM T_BarCode_OBMENEX_Detail1 WHERE c_PCode = " + pc + (kept == "" ? "" : " AND ID NOT IN (" + kept + ")");
             sql.Append("DELETE FROM T_BarCode_OBMENEX_Detail3 WHERE i_PID IN (SELECT ID FROM T_BarCode_OBMENEX_Detail2 WHERE i_PID IN (" + gone + "));\n");
             sql.Append("DELETE FROM T_BarCode_OBMENEX_Detail2 WHERE i_PID IN (" + gone + ");\n");
             sql.Append("DELETE FROM T_BarCode_OBMENEX_Detail1 WHERE ID IN (" + gone + ");\n");
@@ -207,10 +208,11 @@ INNER JOIN T_BarCode_OBMENEX_Detail2 AS C ON B.ID = C.i_PID WHERE C.IsCancel = 0
                     string barCode = docCode + rowNo.ToString("00") + i.ToString("000");
                     sql.Append("INSERT INTO T_BarCode_OBMENEX_Detail2 (i_PID, c_BarCode, c_BarCode1, IsCancel) VALUES ((SELECT ID FROM T_BarCode_OBMENEX_Detail1 WHERE c_PCode = "
                         + pc + " AND i_RowNo = " + pr + "), " + p(barCode) + ", " + p(line["c_SOCode"] + "-" + barCode) + ", 0);\n");
-                    sql.Append("INSERT INTO T_BarCode_OBMENEX_Detail3 (i_PID, c_BarCode) VALUES (last_insert_rowid(), " + p(barCode) + ");\n");
+                    sql.Append("INSERT INTO T_BarCode_OBMENEX_Detail3 (i_PID, c_BarCode) VALUES ((SELECT ID FROM T_BarCode_OBMENEX_Detail2 WHERE c_BarCode = "
+                        + p(barCode) + "), " + p(barCode) + ");\n");
                 }
             }
-            sql.Append("COMMIT;");
+            sql.Append("COMMIT TRANSACTION;");
 
             try
             {
