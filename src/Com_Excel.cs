@@ -168,9 +168,8 @@ namespace Model
                     foreach (string excelFileName in openFileDialog1.FileNames)
                     {
                         DataTable dt = Import(excelFileName);
-                        // A null from Import is passed straight to Tables.Add, and the catch below
-                        // turns the resulting failure into null for the whole set.
-                        ds.Tables.Add(dt);
+                        // A file that Import could not read (null) is left out, so the others stay.
+                        if (dt != null) ds.Tables.Add(dt);
                     }
                 }
                 // Cancelling the dialog returns an empty DataSet, not null.

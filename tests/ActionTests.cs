@@ -168,12 +168,14 @@ namespace Tests
         }
 
         [Fact]
-        public void Voiding_in_document_mode_asks_for_the_barcode_query()
+        public void Voiding_and_printing_barcodes_in_document_mode_ask_for_the_barcode_query()
         {
             var f = Open<FrmList_OBMENEX>();
             Ui.Enter(f, "txtCode", "");
             Ui.Tick(f, "c_Code", "TM202601010001");
             Assert.Equal(new[] { "请查询条码" }, Ui.Answering(() => Ui.Button(f, "条码作废"), Ui.Ok));
+            Assert.Equal(new[] { "请查询条码" }, Ui.Answering(() => Ui.Button(f, "条码打印"), Ui.Ok));
+            Assert.False(File.Exists(labels));
         }
 
         [Fact]

@@ -149,14 +149,26 @@ namespace Tests
         }
 
         [Fact]
-        public void Button1_is_shown_only_to_xx_and_runs_its_batch()
+        public void Button1_with_its_one_off_fix_is_shown_to_no_one()
         {
             Assert.False(Ui.Get<Button>(Open<FrmList_LYFZT>(), "button1").Visible);
             UserInfo.UserCode = "xx";
-            var f = Open<FrmList_LYFZT>();
-            Assert.True(Ui.Get<Button>(f, "button1").Visible);
-            Ui.Call(f, "button1_Click");
-            Assert.Equal("4", Scalar("SELECT COUNT(*) FROM T_APP_OBMENEX_Main_0506"));
+            Assert.False(Ui.Get<Button>(Open<FrmList_LYFZT>(), "button1").Visible);
+        }
+    }
+
+    public class LoadErrorTests : DbTest
+    {
+        [Fact]
+        public void A_list_whose_query_fails_says_why_instead_of_showing_no_rows()
+        {
+            var forms = new Form[] { Open<FrmList_OBMENEX>(), Open<FrmList_LYFSM>(), Open<FrmList_LYFSH>(), Open<FrmList_LYFFH>(), Open<FrmList_LYFZT>(), Open<FrmS_Goods>() };
+            Environment.SetEnvironmentVariable("OBMENEX_DB", System.IO.Path.GetTempPath());
+            foreach (var f in forms)
+            {
+                var seen = Ui.Answering(() => Ui.Enter(f, f is FrmS_Goods ? "txtCus" : "txtCode", ""), Ui.Ok);
+                Assert.Contains("database", Assert.Single(seen));
+            }
         }
     }
 }

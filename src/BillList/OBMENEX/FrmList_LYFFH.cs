@@ -341,8 +341,9 @@ DROP TABLE #T1
                 CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

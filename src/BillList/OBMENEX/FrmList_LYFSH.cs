@@ -360,8 +360,9 @@ DROP TABLE #T1
                 BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -575,6 +575,7 @@ DROP TABLE #T1
             }
             catch (Exception exp)
             {
+                MessageBox.Show(exp.Message);
             }
         }
 

@@ -45,9 +45,11 @@ namespace Model.BillList.OBMENEX
             btnZT.Click+=new EventHandler(btnZT_Click);
             btnQC.Click += new EventHandler(btnQC_Click);
 
+            // button1 runs a one-off fix (it copies T_APP_OBMENEX_Main and deletes record 2457),
+            // so it stays hidden, for the user xx as well.
             if (UserSys.UserInfo.UserCode == "xx")
             {
-                button1.Visible = true;
+                button1.Visible = false;
             }
         }
 
@@ -326,9 +328,9 @@ DROP TABLE #T1
                 FunCommon.RefreshColumns(grdList);
                 BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

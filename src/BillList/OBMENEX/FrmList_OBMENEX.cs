@@ -139,15 +139,15 @@ ORDER BY A.CreateDate DESC
 
 DROP TABLE #T1
 ";
-                    sql = string.Format(sql, SqlText(UserInfo.UserCode), ctDate.m_dtBegin,
-                        ctDate.m_dtEnd, SqlText(txtCode.CtValue.ToString()));
+                    sql = string.Format(sql, SqlText(UserInfo.UserCode), ctDate.m_dtBegin.ToString("yyyy-MM-dd"),
+                        ctDate.m_dtEnd.ToString("yyyy-MM-dd"), SqlText(txtCode.CtValue.ToString()));
                 }
                 else if (rbTM.Checked)
                 {
                     // Each row is one Detail3 record, joined through Detail2 to Detail1 and then
                     // to the main document. i_MJ is the Detail1 area spread over i_Qty1. For
                     // example, with i_MJ 6 and i_Qty1 4, each row shows 1/4*6 = 1.5. An i_Qty1 of
-                    // 0 makes the division fail, and that failure is swallowed by the catch below.
+                    // 0 makes the division fail, and the catch below shows that error.
                     sql = @"
 SELECT c_ItemCode AS c_Code INTO #T1 FROM B_SysItem WHERE c_Type = '01' AND c_User = '{0}'
 
@@ -183,12 +183,12 @@ AND ('{8}' = '' OR B.c_SOCode LIKE '%{8}%')
 ORDER BY A.CreateDate DESC
 DROP TABLE #T1
 ";
-                    // Only the text filters go through SqlText. The dates are formatted with the
-                    // current culture, so the server has to be able to parse that text as a date.
+                    // Only the text filters go through SqlText. The dates are written yyyy-MM-dd,
+                    // as in the other lists, so the client's culture does not change them.
                     // {7} is 'Y' to include voided barcodes and 'N' to show only rows where
                     // IsCancel = 0.
-                    sql = string.Format(sql, SqlText(UserInfo.UserCode), ctDate.m_dtBegin,
-                       ctDate.m_dtEnd, SqlText(txtCode.CtValue.ToString()), SqlText(txtGoods.CtValue.ToString()),
+                    sql = string.Format(sql, SqlText(UserInfo.UserCode), ctDate.m_dtBegin.ToString("yyyy-MM-dd"),
+                       ctDate.m_dtEnd.ToString("yyyy-MM-dd"), SqlText(txtCode.CtValue.ToString()), SqlText(txtGoods.CtValue.ToString()),
                        SqlText(txtBarCode.CtValue.ToString()), SqlText(txtBarCode1.CtValue.ToString()),
                        chkZF.Checked ? "Y" : "N", SqlText(txtXSCode.CtValue.ToString())
                         );
@@ -267,7 +267,7 @@ DROP TABLE #T1
                 CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void btnRef_Click(object sender, EventArgs e)
@@ -415,6 +415,13 @@ DROP TABLE #T1
         }
         private void btnPrint_TM_Click(object sender, EventArgs e)
         {
+            // Labels are asked for by the Detail3 row id, the ID column that only the barcode
+            // query returns.
+            if (!rbTM.Checked)
+            {
+                MessageBox.Show("请查询条码");
+                return;
+            }
             List<DataRow> drList = BizCommon.GetSelectRowList(grdList);
             if (drList == null || drList.Count == 0) { return; }
             DataSet ds = new DataSet();
@@ -425,9 +432,7 @@ DROP TABLE #T1
             ds.Tables[0].TableName = "Table1";
             foreach (DataRow drl in drList)
             {
-                // In barcode mode, ID is the Detail3 row id, so each label is asked for once. In
-                // document mode that column is hidden, and a missing ID column makes this lookup
-                // throw.
+                // ID is the Detail3 row id, so each label is asked for once.
                 if (ds.Tables[0].Select("ID =" + drl["ID"].ToString()).Length == 0)
                 {
                     DataRow drE = dtMark.NewRow();

@@ -254,7 +254,7 @@ DROP TABLE #T3
                     // doubled, so the SQL reads D.DocNo IN ('A1','B2'). The other free-text
                     // filters double their single quotes before formatting so a quote in the input
                     // stays inside the SQL literal.
-                    strSQL = string.Format(strSQL, UserInfo.UserCode, ctDate.m_dtBegin, ctDate.m_dtEnd, ctBSC.CtValue.ToString().Replace("'", "''"), txtCus.CtValue.ToString().Replace("'", "''"), txtGoods.CtValue.ToString().Replace("'", "''"), txtCGCode.CtValue.ToString().Replace("'", "''"), xscode);
+                    strSQL = string.Format(strSQL, UserInfo.UserCode, ctDate.m_dtBegin.ToString("yyyy-MM-dd"), ctDate.m_dtEnd.ToString("yyyy-MM-dd"), ctBSC.CtValue.ToString().Replace("'", "''"), txtCus.CtValue.ToString().Replace("'", "''"), txtGoods.CtValue.ToString().Replace("'", "''"), txtCGCode.CtValue.ToString().Replace("'", "''"), xscode);
                 }
                 else
                 {
@@ -337,7 +337,7 @@ DROP TABLE #T3
 
  ";
 
-                    strSQL = string.Format(strSQL, UserInfo.UserCode, ctDate.m_dtBegin, ctDate.m_dtEnd, ctBSC.CtValue.ToString().Replace("'", "''"), txtCus.CtValue.ToString().Replace("'", "''"), txtGoods.CtValue.ToString().Replace("'", "''"), txtCGCode.CtValue.ToString().Replace("'", "''"), txtXSCode.CtValue.ToString().Replace("'", "''"));
+                    strSQL = string.Format(strSQL, UserInfo.UserCode, ctDate.m_dtBegin.ToString("yyyy-MM-dd"), ctDate.m_dtEnd.ToString("yyyy-MM-dd"), ctBSC.CtValue.ToString().Replace("'", "''"), txtCus.CtValue.ToString().Replace("'", "''"), txtGoods.CtValue.ToString().Replace("'", "''"), txtCGCode.CtValue.ToString().Replace("'", "''"), txtXSCode.CtValue.ToString().Replace("'", "''"));
                 }
 
                 // The final SELECT keeps a purchase line only while its count of non-cancelled
@@ -401,8 +401,9 @@ DROP TABLE #T3
                 FunCommon.RefreshColumns(grdList1);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList1, grdList1.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
