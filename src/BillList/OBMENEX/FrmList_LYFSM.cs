@@ -105,7 +105,7 @@ namespace Model.BillList.OBMENEX
             this.txtCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCode.CtTitle = "单据编号";
             this.txtCode.CtValue = "";
-            this.txtCode.CtValueType = (DataValueType)2;
+            this.txtCode.CtValueType = DataValueType.String;
             this.txtCode.Location = new System.Drawing.Point(329, 10);
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(240, 21);
@@ -114,8 +114,8 @@ namespace Model.BillList.OBMENEX
             this.txtCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCode.UStyle_1_Width = 60;
             this.txtCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCode.UStyleStatus = (CtDataStatus)0;
-            this.txtCode.UStyleVersion = (StyleVersion)3;
+            this.txtCode.UStyleStatus = CtDataStatus.Normal;
+            this.txtCode.UStyleVersion = StyleVersion.Version3;
             this.txtCode.UTableColumn = "c_Code";
             this.txtCode.UTableName = "";
             this.txtCode.UWhereFormat = " AND c_Code LIKE '%{0}%'";
@@ -131,7 +131,7 @@ namespace Model.BillList.OBMENEX
             this.txtCusName.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtCusName.CtTitle = "客    户";
             this.txtCusName.CtValue = "";
-            this.txtCusName.CtValueType = (DataValueType)2;
+            this.txtCusName.CtValueType = DataValueType.String;
             this.txtCusName.Location = new System.Drawing.Point(575, 10);
             this.txtCusName.Name = "txtCusName";
             this.txtCusName.Size = new System.Drawing.Size(240, 21);
@@ -140,8 +140,8 @@ namespace Model.BillList.OBMENEX
             this.txtCusName.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtCusName.UStyle_1_Width = 60;
             this.txtCusName.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtCusName.UStyleStatus = (CtDataStatus)0;
-            this.txtCusName.UStyleVersion = (StyleVersion)3;
+            this.txtCusName.UStyleStatus = CtDataStatus.Normal;
+            this.txtCusName.UStyleVersion = StyleVersion.Version3;
             this.txtCusName.UTableColumn = "c_Code";
             this.txtCusName.UTableName = "";
             this.txtCusName.UWhereFormat = " AND c_Code LIKE '%{0}%'";
@@ -168,7 +168,7 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtGoods.CtTitle = "存    货";
             this.txtGoods.CtValue = "";
-            this.txtGoods.CtValueType = (DataValueType)2;
+            this.txtGoods.CtValueType = DataValueType.String;
             this.txtGoods.Location = new System.Drawing.Point(821, 10);
             this.txtGoods.Name = "txtGoods";
             this.txtGoods.Size = new System.Drawing.Size(240, 21);
@@ -177,8 +177,8 @@ namespace Model.BillList.OBMENEX
             this.txtGoods.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtGoods.UStyle_1_Width = 60;
             this.txtGoods.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtGoods.UStyleStatus = (CtDataStatus)0;
-            this.txtGoods.UStyleVersion = (StyleVersion)3;
+            this.txtGoods.UStyleStatus = CtDataStatus.Normal;
+            this.txtGoods.UStyleVersion = StyleVersion.Version3;
             this.txtGoods.UTableColumn = "c_Code";
             this.txtGoods.UTableName = "";
             this.txtGoods.UWhereFormat = " AND c_Code LIKE '%{0}%'";
@@ -194,7 +194,7 @@ namespace Model.BillList.OBMENEX
             this.ctStatus.CtText = "";
             this.ctStatus.CtTitle = "";
             this.ctStatus.CtValue = "";
-            this.ctStatus.CtValueType = (DataValueType)2;
+            this.ctStatus.CtValueType = DataValueType.String;
             this.ctStatus.IsScroll = false;
             this.ctStatus.Location = new System.Drawing.Point(12, 41);
             this.ctStatus.Name = "ctStatus";
@@ -202,8 +202,8 @@ namespace Model.BillList.OBMENEX
             this.ctStatus.TabIndex = 15;
             this.ctStatus.UColorTitle = System.Drawing.SystemColors.ControlText;
             this.ctStatus.UStatusList = "";
-            this.ctStatus.UStyleStatus = (CtDataStatus)0;
-            this.ctStatus.UStyleVersion = (StyleVersion)3;
+            this.ctStatus.UStyleStatus = CtDataStatus.Normal;
+            this.ctStatus.UStyleVersion = StyleVersion.Version3;
             // 
             // lbhj
             // 
@@ -228,7 +228,7 @@ namespace Model.BillList.OBMENEX
             this.txtXSCodes.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCodes.CtTitle = "多个销售";
             this.txtXSCodes.CtValue = "";
-            this.txtXSCodes.CtValueType = (DataValueType)2;
+            this.txtXSCodes.CtValueType = DataValueType.String;
             this.txtXSCodes.Location = new System.Drawing.Point(575, 47);
             this.txtXSCodes.Name = "txtXSCodes";
             this.txtXSCodes.Size = new System.Drawing.Size(240, 21);
@@ -237,8 +237,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCodes.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCodes.UStyle_1_Width = 60;
             this.txtXSCodes.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCodes.UStyleStatus = (CtDataStatus)0;
-            this.txtXSCodes.UStyleVersion = (StyleVersion)3;
+            this.txtXSCodes.UStyleStatus = CtDataStatus.Normal;
+            this.txtXSCodes.UStyleVersion = StyleVersion.Version3;
             this.txtXSCodes.UTableColumn = "c_Code";
             this.txtXSCodes.UTableName = "";
             this.txtXSCodes.UWhereFormat = " AND c_Code LIKE '%{0}%'";
@@ -246,22 +246,22 @@ namespace Model.BillList.OBMENEX
             // btnQC
             // 
             this.btnQC.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnQC.ColorTable = (DevComponents.DotNetBar.eButtonColor)3;
+            this.btnQC.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnQC.Location = new System.Drawing.Point(898, 46);
             this.btnQC.Name = "btnQC";
             this.btnQC.Size = new System.Drawing.Size(75, 23);
-            this.btnQC.Style = (DevComponents.DotNetBar.eDotNetBarStyle)7;
+            this.btnQC.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnQC.TabIndex = 19;
             this.btnQC.Text = "清除";
             // 
             // btnZT
             // 
             this.btnZT.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnZT.ColorTable = (DevComponents.DotNetBar.eButtonColor)3;
+            this.btnZT.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnZT.Location = new System.Drawing.Point(817, 46);
             this.btnZT.Name = "btnZT";
             this.btnZT.Size = new System.Drawing.Size(75, 23);
-            this.btnZT.Style = (DevComponents.DotNetBar.eDotNetBarStyle)7;
+            this.btnZT.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnZT.TabIndex = 18;
             this.btnZT.Text = "粘贴";
             // 
@@ -276,7 +276,7 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.CtTextColor = System.Drawing.SystemColors.WindowText;
             this.txtXSCode.CtTitle = "销售单号";
             this.txtXSCode.CtValue = "";
-            this.txtXSCode.CtValueType = (DataValueType)2;
+            this.txtXSCode.CtValueType = DataValueType.String;
             this.txtXSCode.Location = new System.Drawing.Point(329, 47);
             this.txtXSCode.Name = "txtXSCode";
             this.txtXSCode.Size = new System.Drawing.Size(240, 21);
@@ -285,8 +285,8 @@ namespace Model.BillList.OBMENEX
             this.txtXSCode.UStyle_1_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtXSCode.UStyle_1_Width = 60;
             this.txtXSCode.UStyle_2_Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtXSCode.UStyleStatus = (CtDataStatus)0;
-            this.txtXSCode.UStyleVersion = (StyleVersion)3;
+            this.txtXSCode.UStyleStatus = CtDataStatus.Normal;
+            this.txtXSCode.UStyleVersion = StyleVersion.Version3;
             this.txtXSCode.UTableColumn = "c_Code";
             this.txtXSCode.UTableName = "";
             this.txtXSCode.UWhereFormat = " AND c_Code LIKE '%{0}%'";
