@@ -104,28 +104,28 @@ namespace Model.BillList.OBMENEX
         }
         protected override void InitButton()
         {
-            DevComponents.DotNetBar.ButtonItem btnShowDoc = null;
+            DevComponents.DotNetBar.ButtonItem btn = null;
 
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.刷新, "刷新");
-            btnShowDoc.Click += btnRef_Click;
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.刷新, "刷新");
+            btn.Click += btnRef_Click;
 
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Edit, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Edit, grdList);
 
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Refresh, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Refresh, grdList);
 
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Delete, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Delete, grdList);
 
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Find, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Find, grdList);
             
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Export, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Export, grdList);
             
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Auditing, grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Auditing, grdList);
             
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.审核, "发货");
-            btnShowDoc.Click += btnIncept_Click;
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.审核, "发货");
+            btn.Click += btnIncept_Click;
 
-            btnShowDoc = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.退出, "退出");
-            btnShowDoc.Click += btnExit_Click;
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.退出, "退出");
+            btn.Click += btnExit_Click;
         }
 
         protected override void DataLoad()

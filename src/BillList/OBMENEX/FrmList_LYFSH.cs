@@ -383,24 +383,24 @@ DROP TABLE #T1
             if (SList == null || SList.Count == 0)
                 return;
 
-            DataSet dsme = new DataSet();
-            DataTable dtme = new DataTable();
-            dtme.Columns.Add("ID", typeof(int));
-            dsme.Tables.Add(dtme);
-            dsme.Tables[0].TableName = "Table1";
+            DataSet ds = new DataSet();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ID", typeof(int));
+            ds.Tables.Add(dt);
+            ds.Tables[0].TableName = "Table1";
             foreach (DataRow dr1 in SList)
             {
-                if (dsme.Tables[0].Select("ID =" + dr1["ID"].ToString()).Length == 0)
+                if (ds.Tables[0].Select("ID =" + dr1["ID"].ToString()).Length == 0)
                 {
-                    DataRow datais = dtme.NewRow();
-                    datais["ID"] = dr1["ID"].ToString();
-                    dtme.Rows.Add(datais);
+                    DataRow drNew = dt.NewRow();
+                    drNew["ID"] = dr1["ID"].ToString();
+                    dt.Rows.Add(drNew);
                 }
             }
 
             string strSQL = "EXEC P_LYFSH '{0}','{1}','{2}','{3}'";
             strSQL = string.Format(strSQL
-                , dsme.GetXml()
+                , ds.GetXml()
                 , UserInfo.UserCode
                 , UserInfo.UserName
                 , drpar["c_Code"].ToString());
@@ -428,24 +428,24 @@ DROP TABLE #T1
             if (SList == null || SList.Count == 0)
                 return;
 
-            DataSet dsme = new DataSet();
-            DataTable dtme = new DataTable();
-            dtme.Columns.Add("ID", typeof(int));
-            dsme.Tables.Add(dtme);
-            dsme.Tables[0].TableName = "Table1";
+            DataSet ds = new DataSet();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ID", typeof(int));
+            ds.Tables.Add(dt);
+            ds.Tables[0].TableName = "Table1";
             foreach (DataRow dr1 in SList)
             {
-                if (dsme.Tables[0].Select("ID =" + dr1["ID"].ToString()).Length == 0)
+                if (ds.Tables[0].Select("ID =" + dr1["ID"].ToString()).Length == 0)
                 {
-                    DataRow datais = dtme.NewRow();
-                    datais["ID"] = dr1["ID"].ToString();
-                    dtme.Rows.Add(datais);
+                    DataRow drNew = dt.NewRow();
+                    drNew["ID"] = dr1["ID"].ToString();
+                    dt.Rows.Add(drNew);
                 }
             }
 
             string strSQL = "EXEC P_LYFSH_Un '{0}','{1}','{2}'";
             strSQL = string.Format(strSQL
-                , dsme.GetXml()
+                , ds.GetXml()
                 , UserInfo.UserCode
                 , UserInfo.UserName);
 

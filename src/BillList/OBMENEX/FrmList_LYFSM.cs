@@ -322,7 +322,7 @@ namespace Model.BillList.OBMENEX
 
             //输入完成触发查询事件
             txtCode.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCode_u_InputFinsh);
-            txtCusName.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCreateMan_u_InputFinsh);
+            txtCusName.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCusName_u_InputFinsh);
             txtGoods.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtGoods_u_InputFinsh);
             txtXSCode.u_InputFinsh += new CtData_Txt.U_InputFinsh(txtCode_u_InputFinsh);
             //单据状态
@@ -393,7 +393,7 @@ namespace Model.BillList.OBMENEX
             DataLoad();
         }
 
-        void txtCreateMan_u_InputFinsh(CtData obj)
+        void txtCusName_u_InputFinsh(CtData obj)
         {
             DataLoad();
         }

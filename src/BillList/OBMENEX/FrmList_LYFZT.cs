@@ -107,14 +107,14 @@ namespace Model.BillList.OBMENEX
 
         protected override void InitButton()
         {
-            ButtonItem btnRef = null;
-            btnRef = BizToolBar.AddButton(barMain, MyRes.刷新, "刷新");
-            btnRef.Click += new EventHandler(btnRef_Click);
-            btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.Export, grdList);
-            btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.BtnList, grdList);
-            btnRef = BizToolBar.AddButton(barMain, ToolBarButtons.BtnRowDetail, grdList);
-            btnRef = BizToolBar.AddButton(barMain, MyRes.退出, "退出");
-            btnRef.Click += new EventHandler(btnExit_Click);
+            ButtonItem btn = null;
+            btn = BizToolBar.AddButton(barMain, MyRes.刷新, "刷新");
+            btn.Click += new EventHandler(btnRef_Click);
+            btn = BizToolBar.AddButton(barMain, ToolBarButtons.Export, grdList);
+            btn = BizToolBar.AddButton(barMain, ToolBarButtons.BtnList, grdList);
+            btn = BizToolBar.AddButton(barMain, ToolBarButtons.BtnRowDetail, grdList);
+            btn = BizToolBar.AddButton(barMain, MyRes.退出, "退出");
+            btn.Click += new EventHandler(btnExit_Click);
         }
 
         protected override void DataLoad()

@@ -206,58 +206,58 @@ DROP TABLE #T1
 
                 // Only columns named here stay visible. The rest, such as ID and DID, stay in the
                 // data for printing and voiding but are hidden.
-                foreach (DataGridViewColumn dr in grdList.Columns)
+                foreach (DataGridViewColumn col in grdList.Columns)
                 {
-                    dr.ReadOnly = true;
-                    switch (dr.Name)
+                    col.ReadOnly = true;
+                    switch (col.Name)
                     {
                         case "c_Code":
-                            dr.HeaderText = "单据编号";
+                            col.HeaderText = "单据编号";
                             break;
                         case "CreateDate":
-                            dr.HeaderText = "制单时间";
+                            col.HeaderText = "制单时间";
                             // "M" and "F3" are format tags for the grid helpers called below.
-                            dr.Tag = "M";
+                            col.Tag = "M";
                             break;
                         case "c_CreateName":
-                            dr.HeaderText = "制单人";
+                            col.HeaderText = "制单人";
                             break;
                         case "c_Class":
-                            dr.HeaderText = "打印分类";
+                            col.HeaderText = "打印分类";
                             break;
                         case "c_SOCode":
-                            dr.HeaderText = "销售订单";
+                            col.HeaderText = "销售订单";
                             break;
                         case "c_CusName":
-                            dr.HeaderText = "客户";
+                            col.HeaderText = "客户";
                             break;
                         case "c_GoodsName":
-                            dr.HeaderText = "存货";
+                            col.HeaderText = "存货";
                             break;
                         case "c_GoodsModel":
-                            dr.HeaderText = "型号";
+                            col.HeaderText = "型号";
                             break;
                         case "c_FB":
-                            dr.HeaderText = "非标";
+                            col.HeaderText = "非标";
                             break;
                         case "i_MJ":
-                            dr.HeaderText = "面积";
-                            dr.Tag = "F3";
+                            col.HeaderText = "面积";
+                            col.Tag = "F3";
                             break;
                         case "c_BarCode":
-                            dr.HeaderText = "条形码";
+                            col.HeaderText = "条形码";
                             break;
                         case "c_BarCode1":
-                            dr.HeaderText = "二维码";
+                            col.HeaderText = "二维码";
                             break;
                         case "c_Memo":
-                            dr.HeaderText = "备注";
+                            col.HeaderText = "备注";
                             break;
                         case "IsCancel":
-                            dr.HeaderText = "是否作废";
+                            col.HeaderText = "是否作废";
                             break;
                         default:
-                            dr.Visible = false;
+                            col.Visible = false;
                             break;
                     }
                 }

@@ -506,9 +506,9 @@ namespace Model.BillList.OBMENEX
 
         protected override void InitButton()
         {
-            DevComponents.DotNetBar.ButtonItem btnRef = null;
+            DevComponents.DotNetBar.ButtonItem btn = null;
             base.InitButton();
-            btnRef = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Exit, grdList1);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Exit, grdList1);
             barMain.EndInit();
             barMain.Refresh();
         }
