@@ -286,8 +286,6 @@ namespace Model
                                 break;
                             }
                         }
-                        // This flag is never read.
-                        bool skip = true;
                         //填寫表數據
                         for (int k = TH_Row + 1; k <= RowCount; k++)
                         {

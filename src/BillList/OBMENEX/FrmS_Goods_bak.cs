@@ -644,7 +644,7 @@ ORDER BY A.BusinessDate,A.DocNo,B.DocLineNo
 DROP TABLE #T1
  ";
                     }
-                    sql = string.Format(sql, Convert.ToString(CommonAll.UserSys.UserInfo.UserCode).Replace("'", "''"), ctDate.m_dtBegin.ToString("yyyy-MM-dd"), ctDate.m_dtEnd.ToString("yyyy-MM-dd"), ctBSC.CtValue.ToString().Replace("'", "''"),
+                    sql = string.Format(sql, CommonAll.UserSys.UserInfo.UserCode.Replace("'", "''"), ctDate.m_dtBegin.ToString("yyyy-MM-dd"), ctDate.m_dtEnd.ToString("yyyy-MM-dd"), ctBSC.CtValue.ToString().Replace("'", "''"),
                 txtCus.CtValue.ToString().Replace("'", "''"), txtGoods.CtValue.ToString().Replace("'", "''"), txtCGCode.CtValue.ToString().Replace("'", "''"), xscode);
                 }
 
@@ -774,7 +774,7 @@ ORDER BY A.BusinessDate,A.DocNo,B.DocLineNo
 DROP TABLE #T1
  ";
                     }
-                    sql = string.Format(sql, Convert.ToString(CommonAll.UserSys.UserInfo.UserCode).Replace("'", "''"), ctDate.m_dtBegin.ToString("yyyy-MM-dd"), ctDate.m_dtEnd.ToString("yyyy-MM-dd"), ctBSC.CtValue.ToString().Replace("'", "''"),
+                    sql = string.Format(sql, CommonAll.UserSys.UserInfo.UserCode.Replace("'", "''"), ctDate.m_dtBegin.ToString("yyyy-MM-dd"), ctDate.m_dtEnd.ToString("yyyy-MM-dd"), ctBSC.CtValue.ToString().Replace("'", "''"),
                  txtCus.CtValue.ToString().Replace("'", "''"), txtGoods.CtValue.ToString().Replace("'", "''"), txtCGCode.CtValue.ToString().Replace("'", "''"), txtXSCode.CtValue.ToString().Replace("'", "''"));
                 }
                  
